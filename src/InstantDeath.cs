@@ -1,0 +1,21 @@
+using UnityEngine;
+
+public class InstantDeath : MonoBehaviour {
+	// Use this for initialization
+	void Start () {
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		
+	}
+	void OnTriggerEnter(Collider instantdeath)
+	{
+		if (instantdeath.tag == "Player") {
+			// The Player-tagged object must carry Main, or this call throws.
+			instantdeath.GetComponent<Main>().TakeDamage(90);
+		}
+	}
+	
+}
