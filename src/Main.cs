@@ -18,7 +18,6 @@ public class Main : MonoBehaviour {
 		t = GetComponent<Transform>();
 		count = 8;
 		SetCountText ();
-		gameObject.SetActive(false);
 		
 	}
 	void OnTriggerEnter(Collider other)
@@ -55,7 +54,7 @@ public class Main : MonoBehaviour {
 
 		countText.text = "Objects remaining: " + count.ToString() + "\nTime Left: " + "" + "\nHP: " + health.ToString();
 
-		if (count >= 6)
+		if (count <= 6)
 		{
 			winText.text = "YOU WIN!";
 		}
