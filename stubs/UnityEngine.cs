@@ -1,6 +1,5 @@
-// A plain stand-in for the Unity engine, so the scripts in src/ build and run unchanged.
-// It draws nothing and runs no physics: it holds only the members the scripts use and the
-// few a host needs to drive them (AddComponent, SendMessage, GUI.click, Time.deltaTime).
+// A plain stand-in for the Unity engine: it draws nothing and runs no physics. It holds
+// the members the scripts in src/ use and the few a host needs to drive them.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -8,12 +7,9 @@ using System.Reflection;
 namespace UnityEngine {
 
 	public class Object {
-		// The object is gone from play: it is made inactive and gets no more messages.
+		// Gone from play: inactive, so it gets no more messages.
 		public static void DestroyObject (Object obj) {
-			GameObject go = obj as GameObject;
-			if (go != null) {
-				go.SetActive(false);
-			}
+			if (obj is GameObject) ((GameObject)obj).SetActive(false);
 		}
 	}
 
@@ -47,7 +43,7 @@ namespace UnityEngine {
 
 		// Calls the named method, public or not, on each script of an active object.
 		public void SendMessage (string methodName, object value = null) {
-			foreach (Component c in components.ToArray()) {
+			foreach (Component c in components) {
 				MethodInfo m = c.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
 				if (activeSelf && c is MonoBehaviour && m != null) {
 					m.Invoke(c, m.GetParameters().Length == 0 ? null : new object[] { value });
@@ -91,7 +87,7 @@ namespace UnityEngine {
 		public Material material = new Material();
 	}
 
-	public class Material : Object {
+	public class Material {
 		public Vector2 mainTextureScale;
 	}
 
@@ -151,7 +147,7 @@ namespace UnityEngine {
 	}
 
 	public class GUI {
-		// Where the host clicks before it sends OnGUI; null for no click.
+		// Set by the host before it sends OnGUI; null for no click.
 		public static Vector2? click;
 
 		public static void Box (Rect position, string text) {
