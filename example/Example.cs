@@ -66,8 +66,8 @@ public class Example {
 		Send("Start", player, pickup1, pickup2);
 		Frames(1, player, pickup1, pickup2);
 		Rotator[] touched = { pickup1, pickup2, pickup1, Make<Rotator>() };
-		foreach (Rotator r in touched) {
-			Touch(player, r);
+		for (int i = 0; i < 10; i++) {
+			Touch(player, i < 4 ? touched[i] : Make<Rotator>("Pickup"));
 			Console.WriteLine(player.countText.text + "\n" + player.winText.text);
 		}
 		Vector3 angles = pickup1.transform.eulerAngles;

@@ -54,7 +54,7 @@ public class Main : MonoBehaviour {
 
 		countText.text = "Objects remaining: " + count.ToString() + "\nTime Left: " + "" + "\nHP: " + health.ToString();
 
-		if (count <= 6)
+		if (count <= 0)
 		{
 			winText.text = "YOU WIN!";
 		}

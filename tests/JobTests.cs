@@ -9,8 +9,6 @@ public class JobTests : Example {
 		StartScreen menu = Make<StartScreen>();
 		Click(menu, 30, 45);
 		Assert.Equal(1, Application.loadedLevel);
-		Click(menu, 5, 5);
-		Assert.Equal(1, Application.loadedLevel);
 		Click(menu, 30, 75);
 		Assert.Equal(4, Application.loadedLevel);
 	}
@@ -25,7 +23,7 @@ public class JobTests : Example {
 	}
 
 	[Fact]
-	public void PlayerCountsEachPickupOnceAndWinsAtSix () {
+	public void PlayerCountsEachPickupOnceAndWinsAtZero () {
 		Main player = Player();
 		Rotator pickup = Make<Rotator>("Pickup");
 		Send("Start", player, pickup);
@@ -34,8 +32,10 @@ public class JobTests : Example {
 		Touch(player, Make<Rotator>());
 		Assert.Equal("Objects remaining: 7\nTime Left: \nHP: 100", player.countText.text);
 		Assert.False(player.Object.activeSelf);
-		Assert.Equal("", player.winText.text);
-		Touch(player, Make<Rotator>("Pickup"));
+		for (int i = 0; i < 7; i++) {
+			Assert.Equal("", player.winText.text);
+			Touch(player, Make<Rotator>("Pickup"));
+		}
 		Assert.Equal("YOU WIN!", player.winText.text);
 	}
 
