@@ -67,7 +67,7 @@ public class Example {
 		Frames(1, player, pickup1, pickup2);
 		Rotator[] touched = { pickup1, pickup2, pickup1, Make<Rotator>() };
 		for (int i = 0; i < 10; i++) {
-			Touch(player, i < 4 ? touched[i] : Make<Rotator>("Pickup"));
+			Touch(player, i < touched.Length ? touched[i] : Make<Rotator>("Pickup"));
 			Console.WriteLine(player.countText.text + "\n" + player.winText.text);
 		}
 		Vector3 angles = pickup1.transform.eulerAngles;
