@@ -20,15 +20,13 @@ public class Right : MonoBehaviour {
 	/// second. Limits are checked before moving, so it can pass a limit by one frame's step.
 	/// </summary>
 	void Update () {
-		Vector3 myVector3 = t.position;
-		if (myVector3.x >= upperlimit)
+		if (t.position.x >= upperlimit)
 		{
 			movingright = false;
 			movingleft = true;
 		}
 		
-		Vector3 myVector32 = t.position;
-		if (myVector32.x <= lowerlimit)
+		if (t.position.x <= lowerlimit)
 		{
 			movingleft = false;
 			movingright = true;

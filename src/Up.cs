@@ -21,15 +21,13 @@ public class Up : MonoBehaviour {
 	/// Direction flips only once a limit is reached, so it may pass it slightly.
 	/// </summary>
 	void Update () {
-		Vector3 myVector3 = t.position;
-		if (myVector3.y >= upperlimit)
+		if (t.position.y >= upperlimit)
 		{
 			movingup = false;
 			movingdown = true;
 		}
 		
-		Vector3 myVector32 = t.position;
-		if (myVector32.y <= lowerlimit)
+		if (t.position.y <= lowerlimit)
 		{
 			movingup = true;
 			movingdown = false;
