@@ -10,11 +10,11 @@ public class InstantDeath : MonoBehaviour {
 	void Update () {
 		
 	}
-	void OnTriggerEnter(Collider instantdeath)
+	void OnTriggerEnter(Collider other)
 	{
-		if (instantdeath.tag == "Player") {
+		if (other.tag == "Player") {
 			// The Player-tagged object must carry Main, or this call throws.
-			instantdeath.GetComponent<Main>().TakeDamage(90);
+			other.GetComponent<Main>().TakeDamage(90);
 		}
 	}
 	
